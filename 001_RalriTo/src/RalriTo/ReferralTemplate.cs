@@ -1,0 +1,54 @@
+using System;
+using System.Collections.Generic;
+
+namespace RalriTo
+{
+    public class ReferralTemplate
+    {
+        string id;
+        public string ID
+        {
+            get { return id; }
+            set { id = value; }
+        }
+        string name;
+        public string Name
+        {
+            get { return name; }
+            set { name = value; }
+        }
+
+        /// <summary>
+        /// The template list box displays items by this value.
+        /// </summary>
+        public override string ToString()
+        {
+            return Name;
+        }
+
+
+        public static IList<ReferralTemplate> Format(string Data)
+        {
+            IList<ReferralTemplate> list = new List<ReferralTemplate>();
+            ReferralTemplate temp;
+            string delimiter = @"~`";
+            // ToCharArray makes "~" and "`" separate delimiters, so a name containing either
+            // character is cut apart. An empty reply gives an empty list.
+            string[] data = Data.Split(delimiter.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            foreach (string val in data)
+            {
+                temp = new ReferralTemplate();
+                string[] nameandIEN = val.Split(new char[] { '^' });
+                // Only pieces with exactly two caret fields, ID then name, become templates. For
+                // example "12^Cardio~`13^Ortho" gives two entries.
+                if (nameandIEN != null && nameandIEN.Length == 2)
+                {
+                    temp.ID = nameandIEN[0];
+                    temp.Name = nameandIEN[1];
+                    list.Add(temp);
+                }
+            }
+            return list;
+        }
+    }
+}
