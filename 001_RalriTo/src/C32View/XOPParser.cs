@@ -56,9 +56,9 @@ namespace C32View
             xml.LoadXml(soapEnvelope);
             document.Soap = xml;
 
-            // Parse out the XML "Document" section.
+            // Parse out the XML "Document" section; a message without one (a fault) has none.
             int documentEnd = soap.IndexOf("</ClinicalDocument>") + 19;
-            string content = soap.Substring(soapEnd, documentEnd - soapEnd);
+            string content = documentEnd < 19 ? string.Empty : soap.Substring(soapEnd, documentEnd - soapEnd);
             if (string.IsNullOrEmpty(content) == false)
             {
                 XmlDocument xml2 = new XmlDocument();

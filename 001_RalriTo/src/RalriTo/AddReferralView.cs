@@ -906,16 +906,16 @@ namespace RalriTo
         protected override void Dispose(bool disposing)
         {
             // The COM services fetched in the Load handler are released here, whether or not
-            // disposing is true. They are null if Load never ran.
-            if (patient != null)
+            // disposing is true. They are null if Load never ran, and only COM objects are released.
+            if (patient != null && System.Runtime.InteropServices.Marshal.IsComObject(patient))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(patient);
             }
-            if (user != null)
+            if (user != null && System.Runtime.InteropServices.Marshal.IsComObject(user))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(user);
             }
-            if (encounter != null)
+            if (encounter != null && System.Runtime.InteropServices.Marshal.IsComObject(encounter))
             {
                 System.Runtime.InteropServices.Marshal.ReleaseComObject(encounter);
             }

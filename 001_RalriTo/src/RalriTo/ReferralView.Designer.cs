@@ -8,6 +8,7 @@ namespace RalriTo
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ReferralView));
             this.toolStripMain = new System.Windows.Forms.ToolStrip();
+            this.toolStripButtonAdd = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonEdit = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonAddSecondary = new System.Windows.Forms.ToolStripButton();
             this.toolStripButtonConsult = new System.Windows.Forms.ToolStripButton();
@@ -32,6 +33,7 @@ namespace RalriTo
             // 
             this.toolStripMain.BackColor = System.Drawing.SystemColors.MenuBar;
             this.toolStripMain.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButtonAdd,
             this.toolStripButtonEdit,
             this.toolStripButtonAddSecondary,
             this.toolStripButtonConsult,
@@ -42,6 +44,16 @@ namespace RalriTo
             this.toolStripMain.Name = "toolStripMain";
             this.toolStripMain.Size = new System.Drawing.Size(743, 40);
             this.toolStripMain.TabIndex = 3;
+            // 
+            // toolStripButtonAdd
+            // 
+            this.toolStripButtonAdd.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+            this.toolStripButtonAdd.Image = ((System.Drawing.Image)(resources.GetObject("toolStripButtonAdd.Image")));
+            this.toolStripButtonAdd.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.toolStripButtonAdd.Name = "toolStripButtonAdd";
+            this.toolStripButtonAdd.Size = new System.Drawing.Size(74, 37);
+            this.toolStripButtonAdd.Text = "Add Referral";
+            this.toolStripButtonAdd.Click += new System.EventHandler(this.toolStripButtonAdd_Click);
             // 
             // toolStripButtonEdit
             // 
@@ -233,6 +245,7 @@ namespace RalriTo
 
         private ReferralUserControl referralUserControl;
         private System.Windows.Forms.ToolStrip toolStripMain;
+        private System.Windows.Forms.ToolStripButton toolStripButtonAdd;
         private System.Windows.Forms.ToolStripButton toolStripButtonEdit;
         private System.Windows.Forms.ToolStripButton toolStripButtonAddSecondary;
         private System.Windows.Forms.Panel panel1;

@@ -68,25 +68,26 @@ namespace RalriTo
         /// <summary>
         /// The COM wrappers are released before the managed components, and on both the disposing
         /// and finalizer paths. The session gets FinalReleaseComObject, which drops every reference
-        /// count at once, while the others drop only one.
+        /// count at once, while the others drop only one. Objects that are not COM objects are left
+        /// alone.
         /// </summary>
         protected override void Dispose(bool disposing)
         {
-            if (patient != null)
+            if (patient != null && Marshal.IsComObject(patient))
             {
                 Marshal.ReleaseComObject(patient);
             }
                        
-            if (session != null)
+            if (session != null && Marshal.IsComObject(session))
             {
                 Marshal.FinalReleaseComObject(session);
             }
 
-            if (user != null)
+            if (user != null && Marshal.IsComObject(user))
             {
                 Marshal.ReleaseComObject(user);
             }
-            if (encounter != null)
+            if (encounter != null && Marshal.IsComObject(encounter))
             {
                 Marshal.ReleaseComObject(encounter);
             }
@@ -101,6 +102,18 @@ namespace RalriTo
 
         private void referralUserControl_Load(object sender, EventArgs e)
         {            
+        }
+
+        private void ReferralView_Load(object sender, EventArgs e)
+        {
+            session = new CSS_ServerClass().Session;
+            user = session.FindServiceByProgID("CSS_User.User") as CSS_User.ICSS_User;
+            patient = session.FindServiceByProgID("CSS_Patient.Patient") as CSS_Patient.ICSS_Patient;
+            encounter = session.FindServiceByProgID("CSS_Encounter.Encounter") as CSS_Encounter.ICSS_Encounter;
+            referenceDataService = new ReferenceDataService(session);
+            referenceDataService.LoadData();
+            LoadReferenceData(referenceDataService);
+            LoadReferrals();
         }
 
         private void LoadReferenceData(ReferenceDataService service)
@@ -147,6 +160,17 @@ namespace RalriTo
         private void dateTimePickerTo_ValueChanged(object sender, EventArgs e)
         {            
             LoadReferrals();
+        }
+
+        private void toolStripButtonAdd_Click(object sender, EventArgs e)
+        {
+            ReferralTemplateListForm tf = new ReferralTemplateListForm(session);
+            if (tf.ShowDialog(this) == DialogResult.OK)
+            {
+                AddReferralView av = new AddReferralView(AddReferralViewStatus.AddReferral, session, tf.SelectedTemplate, referenceDataService, patient.Handle.ToString(), encounter.Handle.ToString());
+                if (av.ShowDialog(this) == DialogResult.OK)
+                    LoadReferrals();
+            }
         }
 
         private void toolStripButtonEdit_Click(object sender, EventArgs e)
