@@ -78,5 +78,30 @@ namespace RalriTo.Tests
                 Assert.Equal(before, ui.Rows.Count);
             });
         }
+    
+        [Fact]
+        public void HealthSummaryIsAppendedToTheMedicalHistory()
+        {
+            Ui.Run(ui =>
+            {
+                string history = null;
+                ui.Then<ReferralTemplateListForm>(f => PickTemplate(f, null))
+                  .Then<AddReferralView>(f =>
+                  {
+                      Ui.Call(f, "buttonAppendMedHistory_Click");
+                      history = Ui.Get<WordProcessingTextBox>(f, "textBoxMedicalHistory").Text;
+                      Ui.Click(f, "buttonCancel");
+                  })
+                  .Then<AppendMedHistoryForm>(f =>
+                  {
+                      Ui.Get<WordProcessingTextBox>(f, "textBoxMedicalHistory").Text = "Current medicines:";
+                      ListBox types = Ui.Get<ListBox>(f, "listBoxHealthSummery");
+                      types.SelectedItem = types.Items.Cast<HealthSummeryType>().Single(t => t.Name == "MEDICATIONS");
+                      Ui.Click(f, "buttonOk");
+                  });
+                ui.Toolbar("toolStripButtonAdd");
+                Assert.Contains("Current medicines:\nMEDICATIONS: lisinopril 10 mg daily; metformin 500 mg twice daily.", history);
+            });
+        }
     }
 }

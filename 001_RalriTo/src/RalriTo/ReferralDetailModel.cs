@@ -638,14 +638,14 @@ namespace RalriTo
             ReferralDetailModel referralModel = new ReferralDetailModel();
 
             // Sections are separated by "~`": section 0 is the referral row, section 1 medical
-            // history and section 2 business comments. Empty sections are removed, so positions
-            // are counted after removal.
+            // history and section 2 business comments. Empty sections are kept, so each section
+            // stays at its position.
             string delimiter = "~`";
             // Get data rows
-            string[] dataRow = data.Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
+            string[] dataRow = data.Split(new string[] { delimiter }, StringSplitOptions.None);
 
             // Empty input yields a model with default values and empty lists rather than null.
-            if (dataRow.Length == 0)
+            if (dataRow[0].Length == 0)
                 return referralModel;
 
             // Append data
@@ -733,8 +733,8 @@ namespace RalriTo
                 if (dataRow.Length > 2)
                 {
                 // Business comments are read only inside the medical-history branch, so they need
-                // section 1 to be present. Their entries are separated by "B'~B" and added in
-                // order.
+                // section 1 to be present, even when it is empty. Their entries are separated by
+                // "B'~B" and added in order.
                 delimiter = "B'~B";
                 string[] arrBC = dataRow[2].Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
 
