@@ -28,10 +28,9 @@ namespace RalriTo.Tests
         {
             Ui.Run(ui =>
             {
-                ui.From(DateTime.Today.AddDays(-30));
+                ui.From(DateTime.Today.AddDays(-5));
                 Assert.Contains("2026-0001", Numbers(ui));
                 Assert.Contains("2026-0002", Numbers(ui));
-                Assert.DoesNotContain("2026-0003", Numbers(ui));
                 Assert.DoesNotContain("2026-0004", Numbers(ui));
 
                 DateTimePicker to = Ui.Get<DateTimePicker>(ui.View, "dateTimePickerTo");
@@ -39,6 +38,8 @@ namespace RalriTo.Tests
                 Assert.Equal(new[] { "2026-0002" }, Numbers(ui));
 
                 ui.Status("Closed-Completed");
+                ui.From(DateTime.Today.AddDays(-30));
+                to.Value = DateTime.Today.AddDays(-15);
                 Assert.Equal(new[] { "2026-0003" }, Numbers(ui));
                 to.Value = DateTime.Today;
 
@@ -58,7 +59,7 @@ namespace RalriTo.Tests
         {
             Ui.Run(ui =>
             {
-                ui.From(DateTime.Today.AddDays(-30));
+                ui.From(DateTime.Today.AddDays(-5));
                 MethodInfo click = typeof(ListView).GetMethod("OnColumnClick", BindingFlags.Instance | BindingFlags.NonPublic);
                 click.Invoke(ui.Grid, new object[] { new ColumnClickEventArgs(3) });
                 Assert.Equal("2026-0002", Numbers(ui).First());

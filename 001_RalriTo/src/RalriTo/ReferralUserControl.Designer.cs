@@ -70,6 +70,7 @@ namespace RalriTo
             this.columnHeaderPrintedBy,
             this.columnHeaderPrintDate,
             this.columnHeaderDocType});
+            this.listViewReferrals.ContextMenuStrip = this.contextMenuStatus;
             this.listViewReferrals.Dock = System.Windows.Forms.DockStyle.Fill;
             this.listViewReferrals.FullRowSelect = true;
             this.listViewReferrals.GridLines = true;
