@@ -340,8 +340,8 @@ namespace MServerStub
             text.AppendLine("REFERRED TO: " + f[7] + (f[38] == "" ? "" : " / " + f[38]));
             text.AppendLine("PURPOSE: " + f[10]);
             text.AppendLine("NOTES TO SCHEDULER: " + f[14]);
-            foreach (string entry in r.History.Concat(r.Comments))
-                text.AppendLine(entry.Split('^')[1] + " " + entry.Split('^')[2] + ": " + entry.Split('^')[3].Replace("~", Environment.NewLine));
+            foreach (string[] entry in r.History.Concat(r.Comments).Select(e => e.Split('^')))
+                text.AppendLine(entry[1] + " " + entry[2] + ": " + entry[3].Replace("~", Environment.NewLine));
             text.AppendLine("PRINTED BY " + r.PrintBy + " ON " + r.PrintDate);
             return text.ToString();
         }
