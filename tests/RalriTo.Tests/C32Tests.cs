@@ -45,16 +45,21 @@ namespace RalriTo.Tests
             }
             Ui.Run(ui =>
             {
-                string document = null;
-                ui.Select("2026-0001");
-                ui.Then<ClinicalDocumentViewer>(f =>
+                // Each view sends a request; the third finds no free connection unless the
+                // earlier requests were answered and released.
+                for (int view = 0; view < 3; view++)
                 {
-                    document = Ui.Get<TextBox>(f, "textBoxDocument").Text;
-                    Ui.Click(f, "buttonOk");
-                });
-                Ui.Call(ui.View, "toolStripButtonPrint_Click");
-                Assert.Contains("<family>DOE</family>", document);
-                Assert.Contains("Essential hypertension (ICD I10.)", document);
+                    string document = null;
+                    ui.Select("2026-0001");
+                    ui.Then<ClinicalDocumentViewer>(f =>
+                    {
+                        document = Ui.Get<TextBox>(f, "textBoxDocument").Text;
+                        Ui.Click(f, "buttonOk");
+                    });
+                    Ui.Call(ui.View, "toolStripButtonPrint_Click");
+                    Assert.Contains("<family>DOE</family>", document);
+                    Assert.Contains("Essential hypertension (ICD I10.)", document);
+                }
             });
         }
     }

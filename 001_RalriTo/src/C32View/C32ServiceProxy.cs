@@ -329,6 +329,8 @@ namespace C32View
             Stream requestStream = webRequest.GetRequestStream();
             requestStream.Write(bytes, 0, bytes.Length);
             requestStream.Close();
+            // The service acknowledges the request; closing the response frees the connection.
+            webRequest.GetResponse().Close();
 
         }
 
