@@ -219,6 +219,7 @@ namespace MServerStub
                     Referral changed = Find(p[0]);
                     string status = data.Elements("status").Where(s => A(s, "id") == p[1]).Select(s => A(s, "name")).FirstOrDefault();
                     if (changed == null || status == null) return Outcome(false, "Unknown referral or status");
+                    if (changed.F[44] != "ACTIVE" && changed.F[44] != "APPROVED") return Outcome(false, "Only an active or approved referral can be changed");
                     changed.F[44] = status;
                     Derive(changed);
                     return Outcome(true, "Status changed to " + status);

@@ -58,9 +58,12 @@ namespace RalriTo.Tests
                 ui.From(DateTime.Today.AddDays(-12));
                 ui.Select("2026-0005");
                 ui.Grid.ContextMenuStrip.Items["closedCompletedToolStripMenuItem"].PerformClick();
-                Assert.Equal("Referral Number: 2026-0005 has been marked CLOSED-COMPLETED", Assert.Single(ui.Messages));
+                Assert.Equal("Referral Number: 2026-0005 has been marked CLOSED-COMPLETED", ui.Messages[0]);
                 ui.Status("Closed-Completed");
                 Assert.Contains("2026-0005", ui.Rows.Select(r => r.Number));
+                ui.Select("2026-0005");
+                ui.Grid.ContextMenuStrip.Items["closedCompletedToolStripMenuItem"].PerformClick();
+                Assert.Equal("Only an active or approved referral can be changed", ui.Messages[1]);
             });
         }
     }

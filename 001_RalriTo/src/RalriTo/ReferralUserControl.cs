@@ -185,8 +185,13 @@ namespace RalriTo
                 if (sessionContext == null) sessionContext = new CSS_ServerClass().Session;
                 string sResult = sessionContext.CallRPCStr("BMCRPC^BMC REFERRAL STATUS UPDATE", oParam);
 
-                MessageBox.Show("Referral Number: " + this.SelectedReferral().ReferralNumber 
-                               + " has been marked CLOSED-COMPLETED");
+                // After the first two characters the reply is flag^message; "0" is a refusal.
+                string[] outcome = sResult.Substring(2).Split('^');
+                if (outcome[0] == "0")
+                    MessageBox.Show(outcome[1], "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                else
+                    MessageBox.Show("Referral Number: " + this.SelectedReferral().ReferralNumber 
+                                   + " has been marked CLOSED-COMPLETED");
             }
             
         }
