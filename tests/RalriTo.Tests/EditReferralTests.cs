@@ -1,6 +1,8 @@
 using System;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
+using MServerStub;
 using Xunit;
 
 namespace RalriTo.Tests
@@ -49,7 +51,7 @@ namespace RalriTo.Tests
         }
 
         [Fact]
-        public void ClosedReferralCannotBeSaved()
+        public void OnlyAnOpenReferralWithAnEncounterIsSaved()
         {
             Ui.Run(ui =>
             {
@@ -64,6 +66,27 @@ namespace RalriTo.Tests
                 });
                 ui.Toolbar("toolStripButtonEdit");
                 Assert.False(canSave);
+
+                // Closed at another terminal while it is open here: the refused save keeps the dialog open.
+                ui.Status("Active/Approved");
+                ui.Select("2026-0006");
+                DialogResult afterSave = DialogResult.OK;
+                ui.Then<AddReferralView>(f =>
+                {
+                    MServer.Instance.Call("BMCRPC^BMC REFERRAL STATUS UPDATE", new[] { "6", "C1" });
+                    Ui.Click(f, "buttonSave");
+                    afterSave = f.DialogResult;
+                    Ui.Click(f, "buttonCancel");
+                });
+                ui.Toolbar("toolStripButtonEdit");
+                Assert.Equal(DialogResult.None, afterSave);
+
+                // A host that hands no encounter gets the prompt for one.
+                typeof(ReferralView).GetField("encounter", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(ui.View, null);
+                ui.Toolbar("toolStripButtonAdd");
+                ui.Select("2026-0001");
+                ui.Toolbar("toolStripButtonEdit");
+                Assert.Equal(new[] { "Only an active or approved referral can be changed", "Please select Encounter Information", "Please select Encounter Information" }, ui.Messages);
             });
         }
 

@@ -1331,7 +1331,8 @@ namespace RalriTo
                 }
                 // The first two characters of the reply are skipped before it is split on '^'. A
                 // first field of "0" means the backend refused, and the second field holds its
-                // message. In both outcomes the dialog then closes with DialogResult.OK.
+                // message; the dialog then stays open with what was entered. Otherwise it closes
+                // with DialogResult.OK.
                 String[] outcome = response.Substring(2).Split(new char[] { '^' });
                 if (outcome[0] == "0")
                 {
@@ -1339,6 +1340,7 @@ namespace RalriTo
                     if( outcome[1]!=null)
                         msg = outcome[1];
                     MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
                 }
                 DialogResult = DialogResult.OK;
                 this.Close();

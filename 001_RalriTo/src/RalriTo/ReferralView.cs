@@ -164,6 +164,11 @@ namespace RalriTo
 
         private void toolStripButtonAdd_Click(object sender, EventArgs e)
         {
+            if (encounter == null)
+            {
+                MessageBox.Show("Please select Encounter Information");
+                return;
+            }
             ReferralTemplateListForm tf = new ReferralTemplateListForm(session);
             if (tf.ShowDialog(this) == DialogResult.OK)
             {
@@ -178,8 +183,12 @@ namespace RalriTo
             PatientReferralModel prm = referralUserControl.SelectedReferral();
             if (prm != null)
             {
-                // Unlike the secondary path, this uses encounter.Handle without checking encounter
-                // for null.
+                // As on the secondary path, an edit needs the host's encounter.
+                if (encounter == null)
+                {
+                    MessageBox.Show("Please select Encounter Information");
+                    return;
+                }
                 AddReferralView av = new AddReferralView(AddReferralViewStatus.UpdateReferral, session, null, referenceDataService, patient.Handle.ToString(), encounter.Handle.ToString());
                 av.ReferralID = prm.ReferralIEN;
 
