@@ -95,8 +95,8 @@ namespace RalriTo
         }
 
         /// <summary>
-        /// Each segment missing from the reference text comes back null, and that null replaces the
-        /// empty list set in the constructor.
+        /// Each segment missing from the reference text comes back null and is loaded as an empty
+        /// list, so the lists can still be enumerated.
         /// </summary>
         private void LoadReferenceData()
         {
@@ -109,22 +109,22 @@ namespace RalriTo
             IList<ReferenceData> procedure;
             IList<ReferenceData> purpose;
             IList<ReferenceData> referralStatus;
-            // Format already reports missing segments with a message box, so its results are
-            // assigned here as they are, nulls included.
+            // Format already reports missing segments with a message box; their nulls become
+            // empty lists here.
             ReferenceData.Format(referenceData, out diagnosis,
                                 out procedure, out purpose, out referralStatus);
 
             //Load diagnosis IPD1
-            DiagnosisCategory = diagnosis;
+            DiagnosisCategory = diagnosis ?? new List<ReferenceData>();
 
             //Load procedure DPD
-            ProcedureCategory = procedure;
+            ProcedureCategory = procedure ?? new List<ReferenceData>();
 
             //Load purpose RPR
-            Purpose = purpose;
+            Purpose = purpose ?? new List<ReferenceData>();
 
             //Load referral status VST
-            ReferralStatus = referralStatus;
+            ReferralStatus = referralStatus ?? new List<ReferenceData>();
         }
 
         /// <summary>
