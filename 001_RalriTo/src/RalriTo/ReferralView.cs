@@ -175,7 +175,9 @@ namespace RalriTo
                 AddReferralView av = new AddReferralView(AddReferralViewStatus.AddReferral, session, tf.SelectedTemplate, referenceDataService, patient.Handle.ToString(), encounter.Handle.ToString());
                 if (av.ShowDialog(this) == DialogResult.OK)
                     LoadReferrals();
+                av.Dispose();
             }
+            tf.Dispose();
         }
 
         private void toolStripButtonEdit_Click(object sender, EventArgs e)
@@ -195,6 +197,7 @@ namespace RalriTo
                 
                 if (av.ShowDialog(this) == DialogResult.OK)
                     LoadReferrals();
+                av.Dispose();
             }
         }
 
@@ -216,7 +219,7 @@ namespace RalriTo
                             av.ReferralID = prm.ReferralIEN;
                             if (av.ShowDialog(this) == DialogResult.OK)
                                 LoadReferrals();
-
+                            av.Dispose();
                         }
                         else
                         {
@@ -246,6 +249,7 @@ namespace RalriTo
 
                 if (cdv.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                     LoadReferrals();
+                cdv.Dispose();
             }
             else
             {
@@ -334,6 +338,7 @@ namespace RalriTo
                     }
 
                 }
+                crv.Dispose();
             }
             else {
                 MessageBox.Show("Please select referral to review");
