@@ -829,7 +829,7 @@ namespace RalriTo
             }
 
             // priority
-            referral.Priority = String.IsNullOrEmpty(comboBoxPriority.ToString()) ? "1" : comboBoxPriority.Text.Trim();
+            referral.Priority = String.IsNullOrEmpty(comboBoxPriority.Text.Trim()) ? "1" : comboBoxPriority.Text.Trim();
             // Site Name
             referral.SiteName = session.SiteName;
             // Visit Provider
@@ -1385,6 +1385,7 @@ namespace RalriTo
                         }
                     }
                 }
+                f.Dispose();
             }
         }
 
@@ -1550,6 +1551,7 @@ namespace RalriTo
                 medicalHistory[medicalHistory.Count - 1].Comment = form.MedicalHistory;
                 UpdateMedicalHistoryControl(medicalHistory);
             }
+            form.Dispose();
         }
 
         private void listBoxHealthSummery_SelectedIndexChanged(object sender, EventArgs e)
@@ -1606,6 +1608,7 @@ namespace RalriTo
                 medicalHistory[medicalHistory.Count - 1].Comment = form.Comments;
                 UpdateMedicalHistoryControl(medicalHistory);
             }
+            form.Dispose();
         }
 
         /// <summary>
@@ -1627,6 +1630,7 @@ namespace RalriTo
                 businessComments[businessComments.Count - 1].Comment = form.Comments;
                 UpdateBusinessCommentsControl(businessComments);
             }
+            form.Dispose();
         }
         #region IServerEvent
 
