@@ -39,13 +39,12 @@ namespace RalriTo
         internal static IList<ClinicalIndicationModel> Format(string data)
         {
             IList<ClinicalIndicationModel> records = new List<ClinicalIndicationModel>();
-            // Records arrive as "a","b". Turning the "," between them into "~" lets the split
-            // below strip the outer quotes in the same pass.
+            // Records arrive as "a","b". The "," between them becomes "~", and once the outer
+            // quotes are trimmed the split below breaks on that three-character sequence alone,
+            // so a quote or tilde inside a field stays in it.
             data = data.Replace("\",\"", "\"~\"");
             string s = "\"" + '~' + "\"";
-            // Split(char[]) breaks on any single quote or tilde, not on the three-character
-            // sequence, so a quote or tilde inside a field also splits the record.
-            string[] lines = data.Split(s.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = data.Trim('"').Split(new string[] { s }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string line in lines)
             {
                 ClinicalIndicationModel record = new ClinicalIndicationModel();

@@ -32,9 +32,9 @@ namespace RalriTo
             IList<ReferralTemplate> list = new List<ReferralTemplate>();
             ReferralTemplate temp;
             string delimiter = @"~`";
-            // ToCharArray makes "~" and "`" separate delimiters, so a name containing either
-            // character is cut apart. An empty reply gives an empty list.
-            string[] data = Data.Split(delimiter.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            // Records are split on the whole "~`" string, so a name may hold either character
+            // alone. An empty reply gives an empty list.
+            string[] data = Data.Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string val in data)
             {
                 temp = new ReferralTemplate();

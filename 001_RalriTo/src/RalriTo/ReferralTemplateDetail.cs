@@ -115,8 +115,7 @@ namespace RalriTo
             ReferralTemplateDetail details = new ReferralTemplateDetail();
             
             string delimiter = @"~`";
-            // This splits on the whole two-character "~`" string, unlike ReferralTemplate.Format,
-            // which splits on either character alone.
+            // This splits on the whole two-character "~`" string, as ReferralTemplate.Format does.
             string[] templateData = data.Split(new string[] { delimiter },
                                                               StringSplitOptions.RemoveEmptyEntries);
             if (templateData.Length > 0)
@@ -142,13 +141,13 @@ namespace RalriTo
                         details.Priority = "4";
                     if (tempDetailParts[5].Trim().ToUpper() == "V")
                         details.Priority = "5";
-                    // The digits "1" to "5" are kept as received, untrimmed, so " 3" stays " 3".
+                    // The digits "1" to "5" are kept, trimmed, so " 3" becomes "3".
                     if (tempDetailParts[5].Trim().ToUpper() == "1" ||
                         tempDetailParts[5].Trim().ToUpper() == "2" ||
                         tempDetailParts[5].Trim().ToUpper() == "3" ||
                         tempDetailParts[5].Trim().ToUpper() == "4" ||
                         tempDetailParts[5].Trim().ToUpper() == "5")
-                        details.Priority = tempDetailParts[5];
+                        details.Priority = tempDetailParts[5].Trim();
                     
                 }
                 // Field 6 is the facility ID and field 7 its name. Fields 12 and 13 follow the
