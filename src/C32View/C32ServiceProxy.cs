@@ -19,7 +19,7 @@ namespace C32View
         /// <summary>
         /// Indicates the relative URI of the callback URI for the response when the HTTP listener is used.
         /// </summary>
-        private string localHostPrefix1 = "/c32/";
+        private string localHostPrefix = "/c32/";
 
         /// <summary>
         /// Represents the address of the server where the RHE <see cref="RetrieveDocument"/> service is deployed.
@@ -124,13 +124,13 @@ namespace C32View
 
             // Be sure to clear existing listener names.
             listener.Prefixes.Clear();
-            listener.Prefixes.Add(hostListener + localHostPrefix1);
+            listener.Prefixes.Add(hostListener + localHostPrefix);
             try
             { 
                 // Start the HTTP listener.  If the listener is started we return
                 // the callback URI else we return a null value.
                 listener.Start();
-                return new Uri(hostListener + localHostPrefix1);
+                return new Uri(hostListener + localHostPrefix);
             }
             catch (Exception)
             {
@@ -287,7 +287,7 @@ namespace C32View
         private void SendHttpSoapMessage(String servicename, Uri hostUri, String corelationId)
         {
             // Ws-Addressing header that will get passed with each service request.
-            string pattern1 =
+            string soapEnvelopePattern =
             "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
             "<soap:Envelope xmlns:wsa=\"http://schemas.xmlsoap.org/ws/2004/03/addressing\" xmlns:wsse=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-secext-1.0.xsd\" xmlns:wsu=\"http://docs.oasis-open.org/wss/2004/01/oasis-200401-wss-wssecurity-utility-1.0.xsd\" xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\">" +
                 "<soap:Header>" +
@@ -309,7 +309,7 @@ namespace C32View
                 "</soap:Body>" +
                 "</soap:Envelope>";
             String soapenvelope =
-                String.Format(pattern1, corelationId, hostUri.AbsoluteUri, servicename, patientHandle);
+                String.Format(soapEnvelopePattern, corelationId, hostUri.AbsoluteUri, servicename, patientHandle);
 
             // Create the request
             HttpWebRequest webRequest = WebRequest.Create(servicename) as HttpWebRequest;

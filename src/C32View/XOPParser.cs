@@ -61,10 +61,10 @@ namespace C32View
             string content = documentEnd < 19 ? string.Empty : soap.Substring(soapEnd, documentEnd - soapEnd);
             if (string.IsNullOrEmpty(content) == false)
             {
-                XmlDocument xml2 = new XmlDocument();
-                xml2.XmlResolver = null;
-                xml2.LoadXml(content);
-                document.Attachment = xml2;
+                XmlDocument attachment = new XmlDocument();
+                attachment.XmlResolver = null;
+                attachment.LoadXml(content);
+                document.Attachment = attachment;
             }
 
             return document;

@@ -28,7 +28,7 @@ namespace RalriTo
         public static List<HealthSummeryType> Format(string data)
         {
            
-            List<HealthSummeryType> nl = new List<HealthSummeryType>();
+            List<HealthSummeryType> types = new List<HealthSummeryType>();
 
             string s = Convert.ToString((char)30);
 
@@ -40,19 +40,19 @@ namespace RalriTo
                 {
                     string line = lines[i];
 
-                    HealthSummeryType n = new HealthSummeryType();
+                    HealthSummeryType summaryType = new HealthSummeryType();
                     string[] fields = line.Split('^');
                     if (fields != null && fields.Length == 2)
                     {
-                        n.ID = fields[0];
-                        n.Name = fields[1];
+                        summaryType.ID = fields[0];
+                        summaryType.Name = fields[1];
                         
-                        nl.Add(n);
+                        types.Add(summaryType);
                     }
                 }
             }
 
-            return nl;
+            return types;
         }
 
         public override string ToString()

@@ -18,16 +18,16 @@ namespace RalriTo
         /// </summary>
         public static PatientHealthSummery Format(string data)
         {
-            PatientHealthSummery nl = new PatientHealthSummery();
+            PatientHealthSummery summary = new PatientHealthSummery();
 
             string s = Convert.ToString((char)30);
 
             string[] lines = data.Split(s.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 
             if (lines.Length > 1)           
-                nl.Text = lines[1];
+                summary.Text = lines[1];
 
-            return nl;
+            return summary;
         }
     }
 }

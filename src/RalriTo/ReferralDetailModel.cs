@@ -656,59 +656,59 @@ namespace RalriTo
             // The referral row is caret-separated and read by position. It needs at least 47
             // fields (up to index 46), or an IndexOutOfRangeException is thrown and no model is
             // returned.
-            string[] arrRow_1 = referralStr.Split('^');
+            string[] referralFields = referralStr.Split('^');
 
-            referralModel.ReferralIEN = arrRow_1[0];
-            referralModel.ReferralDate = arrRow_1[1];
-            referralModel.ReferralNumber = arrRow_1[2];
-            referralModel.PatientIEN = arrRow_1[3];
-            referralModel.PatientName = arrRow_1[4];
-            referralModel.ChartNumber = arrRow_1[5];
-            referralModel.ReferringProvider = arrRow_1[6];
-            referralModel.FacilityReferredTo = arrRow_1[7];
-            referralModel.AppointmentDateTime = arrRow_1[8];
-            referralModel.ChsStatus = arrRow_1[9];
-            referralModel.PurposeOfReferral = arrRow_1[10];
-            referralModel.DenialReason = arrRow_1[11];
-            referralModel.EligibilityStatus = arrRow_1[12];
-            referralModel.VAStatus = arrRow_1[13];
-            referralModel.AppointmentSchedulerNotes = arrRow_1[14];
-            referralModel.ReferralType = arrRow_1[15];
-            referralModel.VisitType = arrRow_1[16];
-            referralModel.NoOfVisits = arrRow_1[17];
-            referralModel.ICDCategory = arrRow_1[18];
-            referralModel.CPTCategory = arrRow_1[19];
-            referralModel.FacilityReferredToID = arrRow_1[20];
+            referralModel.ReferralIEN = referralFields[0];
+            referralModel.ReferralDate = referralFields[1];
+            referralModel.ReferralNumber = referralFields[2];
+            referralModel.PatientIEN = referralFields[3];
+            referralModel.PatientName = referralFields[4];
+            referralModel.ChartNumber = referralFields[5];
+            referralModel.ReferringProvider = referralFields[6];
+            referralModel.FacilityReferredTo = referralFields[7];
+            referralModel.AppointmentDateTime = referralFields[8];
+            referralModel.ChsStatus = referralFields[9];
+            referralModel.PurposeOfReferral = referralFields[10];
+            referralModel.DenialReason = referralFields[11];
+            referralModel.EligibilityStatus = referralFields[12];
+            referralModel.VAStatus = referralFields[13];
+            referralModel.AppointmentSchedulerNotes = referralFields[14];
+            referralModel.ReferralType = referralFields[15];
+            referralModel.VisitType = referralFields[16];
+            referralModel.NoOfVisits = referralFields[17];
+            referralModel.ICDCategory = referralFields[18];
+            referralModel.CPTCategory = referralFields[19];
+            referralModel.FacilityReferredToID = referralFields[20];
             // A non-empty Suffix here makes IsSecondary true.
-            referralModel.Suffix = arrRow_1[21];
-            referralModel.ScheduleAppointmentDays = arrRow_1[22];
+            referralModel.Suffix = referralFields[21];
+            referralModel.ScheduleAppointmentDays = referralFields[22];
             // These flags read true only for "YES", as FromYN shows.
-            referralModel.IncludeConsultReport = FromYN(arrRow_1[23]);
-            referralModel.IncludeFacesheet = FromYN(arrRow_1[24]);
-            referralModel.IncludeHealthSummery = FromYN(arrRow_1[25]);
-            referralModel.IncludeHistoryPhysical = FromYN(arrRow_1[26]);
-            referralModel.IncludeEKG = FromYN(arrRow_1[27]);
-            referralModel.IncludeLabReport = FromYN(arrRow_1[28]);
-            referralModel.IncludeVisitForm = FromYN(arrRow_1[29]);
-            referralModel.IncludePrenatal = FromYN(arrRow_1[30]);
-            referralModel.IncludeTubalForm = FromYN(arrRow_1[31]);
-            referralModel.IncludeSpecialtyNotes = FromYN(arrRow_1[32]);
-            referralModel.IncludeXRayReport = FromYN(arrRow_1[33]);
-            referralModel.IncludeXRayFilm = FromYN(arrRow_1[34]);
-            referralModel.Priority = arrRow_1[35];
+            referralModel.IncludeConsultReport = FromYN(referralFields[23]);
+            referralModel.IncludeFacesheet = FromYN(referralFields[24]);
+            referralModel.IncludeHealthSummery = FromYN(referralFields[25]);
+            referralModel.IncludeHistoryPhysical = FromYN(referralFields[26]);
+            referralModel.IncludeEKG = FromYN(referralFields[27]);
+            referralModel.IncludeLabReport = FromYN(referralFields[28]);
+            referralModel.IncludeVisitForm = FromYN(referralFields[29]);
+            referralModel.IncludePrenatal = FromYN(referralFields[30]);
+            referralModel.IncludeTubalForm = FromYN(referralFields[31]);
+            referralModel.IncludeSpecialtyNotes = FromYN(referralFields[32]);
+            referralModel.IncludeXRayReport = FromYN(referralFields[33]);
+            referralModel.IncludeXRayFilm = FromYN(referralFields[34]);
+            referralModel.Priority = referralFields[35];
             // Fields from 36 onward are read without any length check, so they are required just
             // as much as the earlier ones.
-            referralModel.Problem = arrRow_1[36];
-            referralModel.FacilityReferredToID2 = arrRow_1[37];
-            referralModel.FacilityReferredTo2 = arrRow_1[38];
-            referralModel.SnomedCT = arrRow_1[39];
-            referralModel.SnomedPreferredTerm = arrRow_1[40];
-            referralModel.ReferralConsultStatus = arrRow_1[41];
-            referralModel.ReferralConsultDate = arrRow_1[42];
-            referralModel.ReferralConsultBy = arrRow_1[43];
-            referralModel.ReferralStatus = arrRow_1[44];
-            referralModel.SnomedLookupConceptId = arrRow_1[45];
-            referralModel.VisitStr = arrRow_1[46];
+            referralModel.Problem = referralFields[36];
+            referralModel.FacilityReferredToID2 = referralFields[37];
+            referralModel.FacilityReferredTo2 = referralFields[38];
+            referralModel.SnomedCT = referralFields[39];
+            referralModel.SnomedPreferredTerm = referralFields[40];
+            referralModel.ReferralConsultStatus = referralFields[41];
+            referralModel.ReferralConsultDate = referralFields[42];
+            referralModel.ReferralConsultBy = referralFields[43];
+            referralModel.ReferralStatus = referralFields[44];
+            referralModel.SnomedLookupConceptId = referralFields[45];
+            referralModel.VisitStr = referralFields[46];
 
 
 

@@ -30,22 +30,22 @@ namespace RalriTo
         public static IList<ReferralTemplate> Format(string Data)
         {
             IList<ReferralTemplate> list = new List<ReferralTemplate>();
-            ReferralTemplate temp;
+            ReferralTemplate template;
             string delimiter = @"~`";
             // Records are split on the whole "~`" string, so a name may hold either character
             // alone. An empty reply gives an empty list.
             string[] data = Data.Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string val in data)
             {
-                temp = new ReferralTemplate();
+                template = new ReferralTemplate();
                 string[] nameandIEN = val.Split(new char[] { '^' });
                 // Only pieces with exactly two caret fields, ID then name, become templates. For
                 // example "12^Cardio~`13^Ortho" gives two entries.
                 if (nameandIEN != null && nameandIEN.Length == 2)
                 {
-                    temp.ID = nameandIEN[0];
-                    temp.Name = nameandIEN[1];
-                    list.Add(temp);
+                    template.ID = nameandIEN[0];
+                    template.Name = nameandIEN[1];
+                    list.Add(template);
                 }
             }
             return list;
