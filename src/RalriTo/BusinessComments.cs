@@ -40,7 +40,7 @@ namespace RalriTo
             bus.Date = parts[1];
             bus.Commenter = parts[2];
             // Each "~" in the comment becomes a line break.
-            bus.Comment = parts[3].Replace("~", Environment.NewLine); ;
+            bus.Comment = parts[3].Replace("~", Environment.NewLine);
             return bus;
         }
     }

@@ -30,9 +30,7 @@ namespace RalriTo
            
             List<HealthSummeryType> types = new List<HealthSummeryType>();
 
-            string s = Convert.ToString((char)30);
-
-            string[] lines = data.Split(s.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = data.Split(new char[] { (char)30 }, StringSplitOptions.RemoveEmptyEntries);
 
             if (lines.Length > 1)
             {

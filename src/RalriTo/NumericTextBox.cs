@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Globalization;
 
 namespace RalriTo
 {
@@ -15,10 +14,6 @@ namespace RalriTo
         protected override void OnKeyPress(KeyPressEventArgs e)
         {
             base.OnKeyPress(e);
-
-            NumberFormatInfo numberFormatInfo = System.Globalization.CultureInfo.CurrentCulture.NumberFormat;
-
-            string keyInput = e.KeyChar.ToString();
 
             // Char.IsDigit also accepts Unicode digits from other scripts.
             if (Char.IsDigit(e.KeyChar))

@@ -20,9 +20,7 @@ namespace RalriTo
         {
             PatientHealthSummery summary = new PatientHealthSummery();
 
-            string s = Convert.ToString((char)30);
-
-            string[] lines = data.Split(s.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            string[] lines = data.Split(new char[] { (char)30 }, StringSplitOptions.RemoveEmptyEntries);
 
             if (lines.Length > 1)           
                 summary.Text = lines[1];

@@ -101,8 +101,8 @@ namespace RalriTo
         }
         public string SnomedPreferredTerm
         {
-            get {return snomedPreferredTerm        ;}
-            set {snomedPreferredTerm = value       ;}
+            get { return snomedPreferredTerm; }
+            set { snomedPreferredTerm = value; }
         }
 
 
