@@ -196,8 +196,8 @@ namespace RalriTo
             this.textBoxNotesScheduler.Name = "textBoxNotesScheduler";
             this.textBoxNotesScheduler.Size = new System.Drawing.Size(863, 20);
             this.textBoxNotesScheduler.TabIndex = 15;
-            this.textBoxNotesScheduler.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
-            this.textBoxNotesScheduler.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.textBoxNotesScheduler.KeyDown += new System.Windows.Forms.KeyEventHandler(this.blockShiftTwo_KeyDown);
+            this.textBoxNotesScheduler.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.blockShiftTwo_KeyPress);
             // 
             // label2
             // 
@@ -342,8 +342,8 @@ namespace RalriTo
             this.comboBoxReferralType.Name = "comboBoxReferralType";
             this.comboBoxReferralType.Size = new System.Drawing.Size(291, 21);
             this.comboBoxReferralType.TabIndex = 2;
-            this.comboBoxReferralType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBox1_KeyDown);
-            this.comboBoxReferralType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox1_KeyPress);
+            this.comboBoxReferralType.KeyDown += new System.Windows.Forms.KeyEventHandler(this.blockShiftTwo_KeyDown);
+            this.comboBoxReferralType.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.blockShiftTwo_KeyPress);
             // 
             // richTextBoxInsurance
             // 
@@ -734,7 +734,7 @@ namespace RalriTo
             this.dateTimePickerExpected.Visible = false;
             this.dateTimePickerExpected.ValueChanged += new System.EventHandler(this.dateTimePickerExpected_ValueChanged);
             this.dateTimePickerExpected.DropDown += new System.EventHandler(this.dateTimePickerExpected_DropDown);
-            this.dateTimePickerExpected.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormKeyDown);
+            this.dateTimePickerExpected.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dateTimePickerExpected_KeyDown);
             // 
             // lblExpected
             // 

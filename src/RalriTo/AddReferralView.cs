@@ -110,14 +110,13 @@ namespace RalriTo
             // This is a placeholder for the comment the user may add in this session. ID "0" marks
             // it as new, and its date is today in the short date format of the current culture.
             // The Append handlers fill the last list entry, so this one must stay last.
-            MedicalHistory mh = new MedicalHistory
+            return new MedicalHistory
             {
                 ID = "0", 
                 Date = DateTime.Now.ToShortDateString(), 
                 Commenter = user.Name, 
                 Comment = "" 
             };
-            return mh;
         }
 
         /// <summary>
@@ -126,14 +125,13 @@ namespace RalriTo
         /// <returns></returns>
         private BusinessComments CurrentBusinessComments()
         {
-            BusinessComments bc = new BusinessComments
+            return new BusinessComments
             {
                 ID = "0", 
                 Date = DateTime.Now.ToShortDateString(), 
                 Commenter = user.Name, 
                 Comment = "" 
             };
-            return bc;
         }
 
         /// <summary>
@@ -410,8 +408,7 @@ namespace RalriTo
                 // The stored appointment text separates date and time with '@'. That becomes a
                 // space so Convert.ToDateTime can parse it. The picker format uses the same '@'
                 // form, month/day/year@hour:minute.
-                DateTime exp = Convert.ToDateTime(referral.AppointmentDateTime.Replace("@", " "));
-                dateTimePickerExpected.Value = exp;
+                dateTimePickerExpected.Value = Convert.ToDateTime(referral.AppointmentDateTime.Replace("@", " "));
             }
             // A CustomFormat of a single space is how this form shows "no expected date".
             // CreateReferralFromView sends AppointmentDateTime only when the format is anything
@@ -760,11 +757,11 @@ namespace RalriTo
             // Appointment should be scheduled within
             referral.ScheduleAppointmentDays = numericTextBoxAppointmentDays.Text;
             // Referral diagnosis or condition
-            ReferenceData rd = comboBoxDiagnosisCategory.SelectedItem as ReferenceData;
-            if (rd != null) referral.ICDCategory = rd.ID;
+            ReferenceData diagnosis = comboBoxDiagnosisCategory.SelectedItem as ReferenceData;
+            if (diagnosis != null) referral.ICDCategory = diagnosis.ID;
             // Procedure Category
-            ReferenceData rd1 = comboBoxProcedureCategory.SelectedItem as ReferenceData;
-            if (rd1 != null) referral.CPTCategory = rd1.ID;
+            ReferenceData procedure = comboBoxProcedureCategory.SelectedItem as ReferenceData;
+            if (procedure != null) referral.CPTCategory = procedure.ID;
 
             referral.PurposeOfReferral = comboBoxClinicalIndicaton.Text;
             // Clinical Indication for Referral - filling in
@@ -793,7 +790,7 @@ namespace RalriTo
             // Appointment Scheduler Notes
             referral.AppointmentSchedulerNotes = textBoxNotesScheduler.Text;
             // patient
-            referral.PatientIEN = PatientHandle.ToString();
+            referral.PatientIEN = PatientHandle;
             // Referral to text = facility being referred to
             if (textBoxReferredTo.Tag != null) if (textBoxReferredTo.Tag.ToString()!="-1") referral.FacilityReferredToID = (string)textBoxReferredTo.Tag;
             if(textBoxReferredTo2.Tag!=null)if(textBoxReferredTo2.Tag.ToString()!="-1") referral.FacilityReferredToID2 = (string)textBoxReferredTo2.Tag;
@@ -1124,10 +1121,10 @@ namespace RalriTo
         /// </summary>
         private void LoadReferralTemplateDetail()
         {
-            string t = session.CallRPCStr("BMCRPC^BMC GET RCIS TEMPLATE DETAIL", referralTemplate.ID);
+            string templateDetail = session.CallRPCStr("BMCRPC^BMC GET RCIS TEMPLATE DETAIL", referralTemplate.ID);
             // The setter ignores null. When it is non-null, it fills the form through
             // UpdateReferralView, so the reference combos must already be loaded.
-            ReferralTemplateDetail =  ReferralTemplateDetail.Format(t);
+            ReferralTemplateDetail =  ReferralTemplateDetail.Format(templateDetail);
         }
 
         /// <summary>
@@ -1185,8 +1182,7 @@ namespace RalriTo
                             j = data.IndexOf("***", i);
                             if (j > i)
                             {
-                                string eligibile = "NONE";
-                                eligibile = data.Substring(i, j-i);
+                                string eligibile = data.Substring(i, j-i);
                                 // A Label treats a single '&' as a mnemonic prefix and hides it.
                                 // Doubling it makes the ampersand show literally.
                                 labelCHSEligibilityStatusValue.Text = eligibile.Replace("&", "&&");
@@ -1563,7 +1559,7 @@ namespace RalriTo
             }
         }
 
-        private void textBox1_KeyDown(object sender, KeyEventArgs e)
+        private void blockShiftTwo_KeyDown(object sender, KeyEventArgs e)
         {
             shiftTwoEntered = two = shift =  false;
 
@@ -1583,7 +1579,7 @@ namespace RalriTo
 
         }
 
-        private void textBox1_KeyPress(object sender, KeyPressEventArgs e)
+        private void blockShiftTwo_KeyPress(object sender, KeyPressEventArgs e)
         {
             // Marking the event handled stops the character from being inserted.
             e.Handled = shiftTwoEntered;
@@ -1656,9 +1652,9 @@ namespace RalriTo
             if (comboBoxClinicalIndicaton.Text == "Other")
             {
                 // bring pop up screen
-                BEHSNMDSvc.SNMDSVC t = (BEHSNMDSvc.SNMDSVC)session.FindServiceByProgID("BEHSNMDSVC.SNMDSVC");
-                String r = t.Execute();
-                String[] parts = r.Split(new char[] { '^' });
+                BEHSNMDSvc.SNMDSVC snomedLookup = (BEHSNMDSvc.SNMDSVC)session.FindServiceByProgID("BEHSNMDSVC.SNMDSVC");
+                String concept = snomedLookup.Execute();
+                String[] parts = concept.Split(new char[] { '^' });
                 // Any array returned by Split is non-null, so this test always passes. The real
                 // guard is the check below for at least three parts with a non-empty third part.
                 if (parts != null || parts.Length != 0)
@@ -1693,20 +1689,18 @@ namespace RalriTo
             if (!String.IsNullOrEmpty(provStr))
             {
                 if (!(comboBoxProvider.SelectedIndex == -1)) comboBoxProvider.SelectedIndex = -1;
-                IList<ProviderModel> pms = new List<ProviderModel>();
-                pms = ProviderModel.Format(provStr);
-                Providers = pms;
+                Providers = ProviderModel.Format(provStr);
             }
         }
 
         private void dateTimePickerExpected_ValueChanged(object sender, System.EventArgs e)
         {
             // Any change or drop-down gives the expected-date picker a real format again. Delete
-            // or Backspace in FormKeyDown turns it back to blank.
+            // or Backspace in dateTimePickerExpected_KeyDown turns it back to blank.
             dateTimePickerExpected.CustomFormat = "MM/dd/yyyy@HH:mm";
         }
 
-        void FormKeyDown(object sender, KeyEventArgs e)
+        void dateTimePickerExpected_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
                 dateTimePickerExpected.CustomFormat = " ";

@@ -11,7 +11,7 @@ namespace RalriTo
         private Button buttonOk;
         private Button buttonCancel;
         private DateTimePicker dateTimePickerReviewDate;
-        private Label labelReferralDate;
+        private Label labelReviewDate;
         private ComboBox comboBoxProvider;
         private Label label4;
         private CheckBox chkShowAllUsers;
@@ -91,10 +91,10 @@ namespace RalriTo
             {
                 // Lookup errors are shown with the inner exception appended, and the dialog still
                 // opens.
-                string x = ex.ToString();
+                string message = ex.ToString();
                 if (ex.InnerException != null)
-                    x = x + " EXC " + ex.InnerException.ToString();
-                MessageBox.Show(x);
+                    message = message + " EXC " + ex.InnerException.ToString();
+                MessageBox.Show(message);
             }
         }
 
@@ -103,14 +103,14 @@ namespace RalriTo
             this.Providers = service.Providers;
         }
 
-        private void ReferralTemplateList_Load(object sender, EventArgs e)
+        private void ConsultReportReview_Load(object sender, EventArgs e)
         {
-            this.LoadReferralList();
+            this.LoadReferralTemplateList();
         }
 
-        private void LoadReferralList()
+        private void LoadReferralTemplateList()
         {
-            var list = this.session.CallRPCStr("BMCRPC^BMC GET RCIS TEMPLATE LIST", null);
+            this.session.CallRPCStr("BMCRPC^BMC GET RCIS TEMPLATE LIST", null);
         }
 
 
@@ -141,10 +141,8 @@ namespace RalriTo
             string data = session.CallRPCText("BMCRPC^BMC GET USERS/PROVIDERS", new object[1] { this.chkShowAllUsers.Checked ? "0" : "1" });
             if (!string.IsNullOrEmpty(data))
             {
-                IList<ProviderModel> nl = new List<ProviderModel>();
-                nl = ProviderModel.Format(data);
                 // Replacing the list clears the selected provider, so the user must pick again.
-                this.Providers = nl;
+                this.Providers = ProviderModel.Format(data);
             }
         }
 
@@ -182,7 +180,7 @@ namespace RalriTo
             this.buttonOk = new System.Windows.Forms.Button();
             this.buttonCancel = new System.Windows.Forms.Button();
             this.dateTimePickerReviewDate = new System.Windows.Forms.DateTimePicker();
-            this.labelReferralDate = new System.Windows.Forms.Label();
+            this.labelReviewDate = new System.Windows.Forms.Label();
             this.comboBoxProvider = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.chkShowAllUsers = new System.Windows.Forms.CheckBox();
@@ -223,16 +221,16 @@ namespace RalriTo
             this.dateTimePickerReviewDate.DropDown += new System.EventHandler(this.dateTimePickerReviewDate_DropDown);
             this.dateTimePickerReviewDate.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dateTimePickerReviewDate_KeyDown);
             // 
-            // labelReferralDate
+            // labelReviewDate
             // 
-            this.labelReferralDate.AutoSize = true;
-            this.labelReferralDate.Location = new System.Drawing.Point(39, 37);
-            this.labelReferralDate.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.labelReferralDate.Name = "labelReferralDate";
-            this.labelReferralDate.Size = new System.Drawing.Size(69, 13);
-            this.labelReferralDate.TabIndex = 16;
-            this.labelReferralDate.Text = "Review Date";
-            this.labelReferralDate.TextAlign = System.Drawing.ContentAlignment.TopRight;
+            this.labelReviewDate.AutoSize = true;
+            this.labelReviewDate.Location = new System.Drawing.Point(39, 37);
+            this.labelReviewDate.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.labelReviewDate.Name = "labelReviewDate";
+            this.labelReviewDate.Size = new System.Drawing.Size(69, 13);
+            this.labelReviewDate.TabIndex = 16;
+            this.labelReviewDate.Text = "Review Date";
+            this.labelReviewDate.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
             // comboBoxProvider
             // 
@@ -275,7 +273,7 @@ namespace RalriTo
             this.Controls.Add(this.comboBoxProvider);
             this.Controls.Add(this.label4);
             this.Controls.Add(this.dateTimePickerReviewDate);
-            this.Controls.Add(this.labelReferralDate);
+            this.Controls.Add(this.labelReviewDate);
             this.Controls.Add(this.buttonOk);
             this.Controls.Add(this.buttonCancel);
             this.MaximizeBox = false;
@@ -285,7 +283,7 @@ namespace RalriTo
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Clinical Consultation";
-            this.Load += new System.EventHandler(this.ReferralTemplateList_Load);
+            this.Load += new System.EventHandler(this.ConsultReportReview_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 

@@ -20,12 +20,12 @@ namespace RalriTo
 
         void ReferralTemplateList_Load(object sender, EventArgs e)
         {
-            LoadReferralList();
+            LoadReferralTemplateList();
 
 
         }
 
-        void LoadReferralList()
+        void LoadReferralTemplateList()
         {
             // The template list call takes no parameters. Its reply is parsed into the list box
             // through ReferralTemplateList.

@@ -264,14 +264,12 @@ namespace RalriTo
             {
                 try
                 {
-                    string _paramPrint = "";
-                    string _paramPrintTitle = "";
                     object[] oParams = new object[1];
                     oParams[0] = prm.ReferralIEN;
-                    _paramPrint = session.CallRPCText("BMCRPC^BMC PRINT REFERRAL", oParams);
+                    string _paramPrint = session.CallRPCText("BMCRPC^BMC PRINT REFERRAL", oParams);
 
                     // The print title is a carriage return and line feed followed by "Page &p".
-                    _paramPrintTitle = Utility.ChrString(13) + Utility.ChrString(10) + "Page &p";
+                    string _paramPrintTitle = Utility.ChrString(13) + Utility.ChrString(10) + "Page &p";
 
                     VCPrinter.CreateReportBox(_paramPrint, "", true, true, "", _paramPrintTitle);
                 }
@@ -351,16 +349,14 @@ namespace RalriTo
 
             // The flag sent is "0" when Show All is checked and "1" when it is not.
             oParams[0] = chkShowAllUsers.Checked ? "0" : "1";
-            string _rptParam = session.CallRPCText("BMCRPC^BMC GET USERS/PROVIDERS", oParams);
+            string _providerData = session.CallRPCText("BMCRPC^BMC GET USERS/PROVIDERS", oParams);
 
             // An empty reply leaves the current provider list in place instead of clearing it.
-            if (!string.IsNullOrEmpty(_rptParam))
+            if (!string.IsNullOrEmpty(_providerData))
             {
-                IList<ProviderModel> _userList = new List<ProviderModel>();
-                _userList = ProviderModel.Format(_rptParam);
                 // Replacing the provider items clears the selection, so the next query uses the
                 // user's handle until a provider is picked again.
-                this.Providers = _userList;
+                this.Providers = ProviderModel.Format(_providerData);
             }
 
         }
