@@ -203,7 +203,7 @@ namespace C32View
                 SoapDocument soap = new SoapDocument();
                 soap = xopParser.Parse(reader, soap);
                 HttpListenerResponse httpResponse = context.Response;
-                httpResponse.StatusCode = 202;
+                httpResponse.StatusCode = (int)HttpStatusCode.Accepted;
                 httpResponse.SendChunked = false;
                 httpRequest.InputStream.Close();
 
