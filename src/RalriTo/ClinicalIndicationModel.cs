@@ -43,8 +43,8 @@ namespace RalriTo
             // quotes are trimmed the split below breaks on that three-character sequence alone,
             // so a quote or tilde inside a field stays in it.
             data = data.Replace("\",\"", "\"~\"");
-            string s = "\"" + '~' + "\"";
-            string[] lines = data.Trim('"').Split(new string[] { s }, StringSplitOptions.RemoveEmptyEntries);
+            string separator = "\"~\"";
+            string[] lines = data.Trim('"').Split(new string[] { separator }, StringSplitOptions.RemoveEmptyEntries);
             foreach (string line in lines)
             {
                 ClinicalIndicationModel record = new ClinicalIndicationModel();

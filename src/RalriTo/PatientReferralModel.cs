@@ -217,30 +217,30 @@ namespace RalriTo
                 
                 // Fields are caret-separated and read by position. Each record needs at least 22
                 // fields (up to index 21), or indexing throws and the whole call fails.
-                string[] data = record.Split('^');
+                string[] fields = record.Split('^');
                       
-                referralModel.ReferralIEN = data[0];
-                referralModel.ReferralDate = data[1];
-                referralModel.ReferralNumber = data[2];
-                referralModel.PatientIEN = data[3];
-                referralModel.PatientName = data[4];
-                referralModel.ChartNumber = data[5];
-                referralModel.ReferringProvider = data[6];
-                referralModel.FacilityReferredTo = data[7];
-                referralModel.AppointmentDateTime = data[8];
-                referralModel.ChsStatus = data[9];
-                referralModel.Purpose = data[10];
-                referralModel.DenialReason = data[11];                
+                referralModel.ReferralIEN = fields[0];
+                referralModel.ReferralDate = fields[1];
+                referralModel.ReferralNumber = fields[2];
+                referralModel.PatientIEN = fields[3];
+                referralModel.PatientName = fields[4];
+                referralModel.ChartNumber = fields[5];
+                referralModel.ReferringProvider = fields[6];
+                referralModel.FacilityReferredTo = fields[7];
+                referralModel.AppointmentDateTime = fields[8];
+                referralModel.ChsStatus = fields[9];
+                referralModel.Purpose = fields[10];
+                referralModel.DenialReason = fields[11];                
                 // Fields 12 and 13 are not read here, and the list row does not fill
                 // PurposeOfReferral, ReferralType or VisitType.
-                referralModel.AppointmentSchedulerNotes = data[14];
-                referralModel.Suffix = data[15];                
-                referralModel.PrintBy = data[16];
-                referralModel.PrintDate = data[17];
-                referralModel.DocType = data[18];
-                referralModel.ConsultStatus = data[19];
-                referralModel.ConsultDate = data[20];
-                referralModel.ConsultBy = data[21];
+                referralModel.AppointmentSchedulerNotes = fields[14];
+                referralModel.Suffix = fields[15];                
+                referralModel.PrintBy = fields[16];
+                referralModel.PrintDate = fields[17];
+                referralModel.DocType = fields[18];
+                referralModel.ConsultStatus = fields[19];
+                referralModel.ConsultDate = fields[20];
+                referralModel.ConsultBy = fields[21];
                 
 
                 // Records are added in the order they appear in Data.
