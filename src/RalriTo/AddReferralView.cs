@@ -1160,9 +1160,9 @@ namespace RalriTo
                         // data is not null as of this point
                         if (j > i)
                         {
-                            string d = data.Substring(i, j - i);
-                            d = d.Replace(char.ToString('\u001E'), Environment.NewLine).TrimStart(Environment.NewLine.ToCharArray());
-                            richTextBoxInsurance.Text = String.IsNullOrEmpty(d) ? "No Insurance Information" : d;
+                            string insurance = data.Substring(i, j - i);
+                            insurance = insurance.Replace(char.ToString('\u001E'), Environment.NewLine).TrimStart(Environment.NewLine.ToCharArray());
+                            richTextBoxInsurance.Text = String.IsNullOrEmpty(insurance) ? "No Insurance Information" : insurance;
                         }
                     }
                     // The eligibility text is taken from the face sheet only while the label still
@@ -1209,8 +1209,8 @@ namespace RalriTo
             exParam[1] = summeryType;
             // The summary text is appended below the current medical history rather than replacing
             // it.
-            string s = session.CallRPCText("BMCRPC^BMC PATIENT HEALTH SUMMARY", exParam);
-            textBoxMedicalHistory.Text += Environment.NewLine + PatientHealthSummery.Format(s).Text;
+            string summary = session.CallRPCText("BMCRPC^BMC PATIENT HEALTH SUMMARY", exParam);
+            textBoxMedicalHistory.Text += Environment.NewLine + PatientHealthSummery.Format(summary).Text;
         }
 
         /// <summary>
@@ -1226,10 +1226,10 @@ namespace RalriTo
             exParam[1] = EncounterHandle;
             exParam[2] = "3742";
             exParam[3] = "1";
-            String s = session.CallRPCList("BMCRPC^ORWDXIHS CLININD", exParam);
-            if (!String.IsNullOrEmpty(s))
+            String indications = session.CallRPCList("BMCRPC^ORWDXIHS CLININD", exParam);
+            if (!String.IsNullOrEmpty(indications))
             {
-                ClinicalIndication = ClinicalIndicationModel.Format(s);
+                ClinicalIndication = ClinicalIndicationModel.Format(indications);
             }
         }
 
@@ -1282,15 +1282,15 @@ namespace RalriTo
         /// <returns></returns>
         private bool CheckForError(string data)
         {
-            string d = "~`";
+            string delimiter = "~`";
             // The reply is split on the two-character delimiter "~`", and empty pieces are
             // dropped. Exactly one piece that also has no '^' is read as the "being edited
             // elsewhere" message rather than referral data. A reply with several pieces, or with
             // '^' fields, passes as data.
-            string[] p = data.Split(new string[] { d }, StringSplitOptions.RemoveEmptyEntries);
-            if (p.Length == 1)
+            string[] pieces = data.Split(new string[] { delimiter }, StringSplitOptions.RemoveEmptyEntries);
+            if (pieces.Length == 1)
             {
-                string area = p[0];
+                string area = pieces[0];
                 string[] parts = area.Split(new char[] { '^' });
                 if (parts.Length == 1)
                 {

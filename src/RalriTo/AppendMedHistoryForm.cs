@@ -52,8 +52,8 @@ namespace RalriTo
             HealthSummeryType item = listBoxHealthSummery.SelectedItem as HealthSummeryType;
             if (item != null)
             {
-                string s = session.CallRPCText("BMCRPC^BMC PATIENT HEALTH SUMMARY", new object[] { patientHandle, item.ID });
-                textBoxMedicalHistory.Text += Environment.NewLine + PatientHealthSummery.Format(s).Text;
+                string summary = session.CallRPCText("BMCRPC^BMC PATIENT HEALTH SUMMARY", new object[] { patientHandle, item.ID });
+                textBoxMedicalHistory.Text += Environment.NewLine + PatientHealthSummery.Format(summary).Text;
             }
         }
 
